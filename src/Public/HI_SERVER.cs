@@ -314,4 +314,18 @@ namespace MS_03ProductionTool.Public
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
         public byte[] byRes;
     }
+    /// <summary>
+    /// NTP block read and written by the get and set NTP commands; a class, so that
+    /// Marshal.PtrToStructure can fill an existing object in place.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
+    public class HI_NTP_CFG_S
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
+        public char[] szNtpServer = new char[64];
+        /// <summary>
+        /// Seconds east of UTC.
+        /// </summary>
+        public int nTimeZone;
+    }
 }
