@@ -16,17 +16,23 @@ namespace MS_03ProductionTool.Public
         static string LangFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language.xml");
         static string ConfigFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.ini");
 
+        static XmlDocument LangDoc;     // 语言文件只读一次
+
         #region 语言
         public static string GetTextByXML(string formName, string key, string defaultText)
         {
-            if (!File.Exists(LangFile))
+            if (LangDoc == null)
             {
-                return defaultText;
+                if (!File.Exists(LangFile))
+                {
+                    return defaultText;
+                }
+
+                LangDoc = new XmlDocument();
+                LangDoc.Load(LangFile);
             }
 
-            XmlDocument doc = new XmlDocument();
-            doc.Load(LangFile);
-            XmlNode node = doc.DocumentElement.SelectSingleNode(formName + "/" + key);
+            XmlNode node = LangDoc.DocumentElement.SelectSingleNode(formName + "/" + key);
             return node == null ? defaultText : node.InnerText;
         }
 
@@ -49,7 +55,7 @@ namespace MS_03ProductionTool.Public
         public static string GetConfigValue(string section, string key, string defaultValue)
         {
             string sSection = "";
-            foreach (string line in File.Exists(ConfigFile) ? File.ReadAllLines(ConfigFile) : new string[0])
+            foreach (string line in ReadConfigLines())
             {
                 string sLine = line.Trim();
                 if (sLine.StartsWith("[") && sLine.EndsWith("]"))
@@ -65,9 +71,14 @@ namespace MS_03ProductionTool.Public
             return defaultValue;
         }
 
+        static string[] ReadConfigLines()
+        {
+            return File.Exists(ConfigFile) ? File.ReadAllLines(ConfigFile) : new string[0];
+        }
+
         public static void WriteConfigValue(string section, string key, string value)
         {
-            List<string> lines = new List<string>(File.Exists(ConfigFile) ? File.ReadAllLines(ConfigFile) : new string[0]);
+            List<string> lines = new List<string>(ReadConfigLines());
             int iSection = lines.FindIndex(l => l.Trim() == "[" + section + "]");
             if (iSection < 0)
             {
