@@ -24,6 +24,8 @@ namespace MS_03ProductionTool
 			InitializeComponent();
 
 			MyHiNet = new HiNetSdk();
+			m_SearchCb = SearchDevCallBack;
+			m_ExceptionCb = ExceptionCallBack;
 		}
 
 
@@ -94,6 +96,7 @@ namespace MS_03ProductionTool
 			{
                 string ErrorInfo = CPubic.GetTextByXML(this.Name, "FindError", "查找失败！");
                 MessageBox.Show(ErrorInfo, "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
 			}
 
             string sEditText;
@@ -188,7 +191,7 @@ namespace MS_03ProductionTool
 
 			// Search results arrive later through SearchDevCallBack, so the list and DeviceList
 			// are cleared first.
-			uint dwRet = HiNetSdk.HI_NET_Search_Dev(5000 ,  SearchDevCallBack,  this.Handle);            
+			uint dwRet = HiNetSdk.HI_NET_Search_Dev(5000 ,  m_SearchCb,  this.Handle);            
             if (dwRet != 0)
             {
                 MessageBox.Show("Error Code " + dwRet.ToString(),"Error",MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -304,11 +307,14 @@ namespace MS_03ProductionTool
 			}
 
             // Exception callbacks show a message box for each event.
-            HiNetSdk.HI_NET_SetExceptionCb(this.Handle, 0,  ExceptionCallBack,   System.IntPtr.Zero);
+            HiNetSdk.HI_NET_SetExceptionCb(this.Handle, 0,  m_ExceptionCb,   System.IntPtr.Zero);
 
 		}
 
         HiNetSdk MyHiNet;
+        // SDK保存并稍后调用这两个回调，委托须一直被引用，以免被垃圾回收
+        HiNetSdk.TSearchDevCallBack m_SearchCb;
+        HiNetSdk.TExceptionCallBack m_ExceptionCb;
 		private void frmMain_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
             // Logs out only when a login succeeded, and then releases the SDK once the form has
@@ -366,6 +372,7 @@ namespace MS_03ProductionTool
             ErrorInfo = CPubic.GetTextByXML(this.Name, "GetNTPInfoError", " 获取NTP信息失败！");
             if (iRet != 0)
             {
+                Marshal.FreeHGlobal(GetBuf);
                 this.Cursor = System.Windows.Forms.Cursors.Default;
                 MessageBox.Show("Error Code " + iRet.ToString() + ErrorInfo, "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -374,6 +381,7 @@ namespace MS_03ProductionTool
             // Fills the existing m_HI_NTP_CFG_S in place, so btnDevSet_Click later sends back the
             // fields that were read here together with the edited ones.
             Marshal.PtrToStructure(GetBuf, m_HI_NTP_CFG_S);  //读取信息放入NTP 对象、
+            Marshal.FreeHGlobal(GetBuf);
 
             int iTimeZone = m_HI_NTP_CFG_S.nTimeZone;                               // 得到时区 
             txtNTPServer.Text = new string(m_HI_NTP_CFG_S.szNtpServer);             // NTP服务器
@@ -472,6 +480,7 @@ namespace MS_03ProductionTool
             // Writes through the session from the last selection. m_IP read above is not used to
             // choose the device.
             int iRet = HiNetSdk.HI_NET_SetConfig(m_UserId, Convert.ToUInt32(dwCmd), 0, SetBuf, iSize);
+            Marshal.FreeHGlobal(SetBuf);
 
             String ErrorInfo;
             if (iRet != 0)
@@ -552,7 +561,8 @@ namespace MS_03ProductionTool
                 }
 
                 iPos1 = iPos2;
-                progressBar1.Value = iPos2;
+                // An error code or a value above 100 would throw in the progress bar; it shows the nearest end.
+                progressBar1.Value = Math.Max(0, Math.Min(100, iPos2));
                 Thread.Sleep(500);
             }
 

@@ -53,6 +53,11 @@ namespace MS_03ProductionTool.Tests
                 Assert.Equal("DEV0002", row[1].Text.TrimEnd('\0'));
                 Assert.Equal("127.0.0.22", row[2].Text);
                 Assert.Equal("96:7A:58:E5:6C:02", row[3].Text);
+
+                // A negative total is a failed search: the error box, and no row for it.
+                HI_SEARCH_RES_S res = new HI_SEARCH_RES_S { bySerialId = new byte[32], byMacAddr = new byte[6] };
+                Assert.Equal(new[] { "Error" }, ui.Answer(() => ui.Form.SearchDevCallBack(-1, 0, ref res, IntPtr.Zero)));
+                Assert.Equal(2, ui.List.Items.Count);
             }
         }
 
