@@ -534,8 +534,8 @@ namespace MS_03ProductionTool
 
             int iTryCnt = 0;
             int iPos1 = 0;
-            int iStatus = 0; ;
-            int iPos2 = 0; ;
+            int iStatus = 0;
+            int iPos2 = 0;
 
             this.Cursor = Cursors.WaitCursor;
             lblFormatInfo.Visible = true;
