@@ -84,8 +84,7 @@ namespace MS_03ProductionTool
 
 			if (this.IsHandleCreated)
 			{
-                HiNetSdk.TSearchDevCallBack DelUpDataLoadinfoDlg = new HiNetSdk.TSearchDevCallBack(DevCallBack);
-                this.Invoke(DelUpDataLoadinfoDlg, new object[] { nTotalNum, nCurIndex, pSearchRes, userid });
+                this.Invoke(new HiNetSdk.TSearchDevCallBack(DevCallBack), new object[] { nTotalNum, nCurIndex, pSearchRes, userid });
 			}
 		}
 
