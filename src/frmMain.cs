@@ -560,8 +560,9 @@ namespace MS_03ProductionTool
                 }
 
                 iPos1 = iPos2;
-                // An error code or a value above 100 would throw in the progress bar; it shows the nearest end.
-                progressBar1.Value = Math.Max(0, Math.Min(100, iPos2));
+                // A value outside the bar's range (an error code, or above 100) would throw; the bar
+                // shows the nearest end.
+                progressBar1.Value = Math.Max(progressBar1.Minimum, Math.Min(progressBar1.Maximum, iPos2));
                 Thread.Sleep(500);
             }
 
